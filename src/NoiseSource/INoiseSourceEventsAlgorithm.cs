@@ -1,0 +1,26 @@
+namespace Agilent.SAPhysics.NoiseSource
+{
+    /// <summary>
+    /// Signature of the completion callback; outputs is untyped, so receivers cast it themselves.
+    /// </summary>
+    public delegate void CompleteEventHandler(
+        object sender,
+        object outputs
+    );
+
+    public interface INoiseSourceEventsAlgorithm
+    {
+        /// <summary>
+        /// Registers d for completion, keyed by guid alongside the delegate.
+        /// </summary>
+        void AddCompleteEventHandler( 
+            CompleteEventHandler d, 
+            System.Guid guid
+        );
+
+        void RemoveCompleteEventHandler(
+            CompleteEventHandler d, 
+            System.Guid guid
+        );
+    }
+}
